@@ -1,0 +1,15 @@
+using JetBrains.Annotations;
+
+namespace Fentetor.Tws.Entities
+{
+    [UsedImplicitly(ImplicitUseTargetFlags.Members)]
+    public enum Tws5100StockReturnReason
+    {
+        None,
+        Sticker,
+        Quality,
+        Refund,
+        Garbage,
+        Other
+    }
+}

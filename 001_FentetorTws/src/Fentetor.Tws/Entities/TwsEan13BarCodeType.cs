@@ -1,0 +1,55 @@
+using JetBrains.Annotations;
+
+namespace Fentetor.Tws.Entities
+{
+    [UsedImplicitly(ImplicitUseTargetFlags.Members)]
+    public enum TwsEan13BarCodeType
+    {
+        Default = 0,
+        FF_CCCCC_XCD_XXXX,
+        F_CCCCCC_XCD_XXXX,
+        FF_CCCCC_0_XXXX,
+        FF_CCCCCC_XXXX,
+        FF_CCCCC_XXXXX,
+        F_CCCCCC_XXXXX,
+        F_CCCCC_XXXXXX,
+        FF_CCCCCCCCCC,
+        FF_CCCC_XXXXXX,
+        FF_CCCCC,
+        F_CC_XXXX,  
+        NonBarCode1,
+        F0_CCCCC_XCD_XXXX,
+        F0_CCCCCC_XXXX,
+        FF_CCCC_XCD_XXXXX,
+        F_CCCCC_XCD_XXXXX,
+        FF_CCC_XXXXXXX,
+        FF_CC_XXXXXXXX,
+        CCC_WWWW_PPPPP,
+        NonBarCode2,
+        FF_CCCCC_PCD_XXXX,
+        FF_RRRRR_XXXXX,
+        F_CCCCC_XXXXXX_2,
+        FFF_CCCC_PPPPP,
+        FF_CCCCC_WWWWW,
+        F_CCCCC_WWWWW_0,
+        ItfBarCode,
+        NonBarCode3,
+        FF_CCC_XXXXXXX_2,
+        F_CCCCCCC_WWWW,
+        FF_CC_NNN_PPPPP,
+        FF_C_NNNN_PPPPP,
+        FlexiBarCode1,
+        FlexiBarCode2,
+        FlexiBarCode3,
+        FlexiBarCode4,
+        FlexiBarCode5,
+        FlexiBarCode6,
+        FlexiBarCode7,
+        FlexiBarCode8,
+        FlexiBarCode9,
+        NonBarCode4,
+        FF_CC_NNNN_TTTT,
+        FF_NNNN,
+        FF_NNN_PCD_PPPPP
+    }
+}

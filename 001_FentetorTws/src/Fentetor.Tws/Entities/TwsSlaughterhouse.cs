@@ -1,0 +1,14 @@
+using Fentetor.Tws.Metadata;
+
+namespace Fentetor.Tws.Entities
+{
+    [TwsFile(84)]
+    [DependsOn(typeof(TwsCountry))]
+    public sealed class TwsSlaughterHouse : TwsCodedEntity
+    {
+        [TwsProperty(3, 2, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.Bcd)]
+        public int CountryCode { get; set; }
+        [TwsProperty(4, 33, SizeConstraint.Fixed)]
+        public string Name { get; set; }
+    }
+}
