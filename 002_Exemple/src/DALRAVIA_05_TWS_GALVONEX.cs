@@ -18,7 +18,7 @@ namespace TWS.DALRAVIA
         private static string Ticket_lit_ByCode(string hostName, int port, string codeTicket, ScaleType st)
         {
             DALRAVIA_UTILS.ticketSM_PC ts = new DALRAVIA_UTILS.ticketSM_PC();
-            if (st == ScaleType.SM50)
+            if (st == ScaleType.Sm5100)
             {
 
 
@@ -26,7 +26,7 @@ namespace TWS.DALRAVIA
                                                                                             hostName,
                                                                                             port,
                                                                                             TwsMetadataManager.Default,
-                                                                                            ScaleType.SM50))
+                                                                                            ScaleType.Sm5100))
                 {
                     var receiptsStream = c.ReadFile<TwsReceipt>();
                     var receipts = receiptsStream.ToList();
@@ -77,7 +77,7 @@ namespace TWS.DALRAVIA
             }
             else
             {
-                using (TwsClient c = CALNERIX.TwsClientFactory.CreateTwsClient(hostName, port, TwsMetadataManager.Default, ScaleType.SMPC))
+                using (TwsClient c = CALNERIX.TwsClientFactory.CreateTwsClient(hostName, port, TwsMetadataManager.Default, ScaleType.Sm5500))
                 {
                     var receiptsStream = c.ReadFile<TwsPCReceipt>();
                     var receipts = receiptsStream.ToList();
@@ -167,7 +167,7 @@ namespace TWS.DALRAVIA
                 switch (st)
                 {
 
-                    case ScaleType.SM120:
+                    case ScaleType.Sm120:
                         
                         ArrayList lstSM120 = new ArrayList();
                         lstSM120 = DALRAVIA_SM120.Lecture_TicketsEntete(hostName, port, true);
@@ -181,12 +181,12 @@ namespace TWS.DALRAVIA
                         }
                         break;
 
-                    case ScaleType.SM50:
+                    case ScaleType.Sm5100:
                         
                         _retour = DALRAVIA_SM5100.Lecture_TicketsEntete_RetourChaine(hostName, port, st);
                         break;
 
-                    case ScaleType.SMPC:
+                    case ScaleType.Sm5500:
                         _retour = DALRAVIA_BalPC.Lecture_TicketsEntete_RetourChaine(hostName, port, st);
                         break;
 
@@ -220,7 +220,7 @@ namespace TWS.DALRAVIA
                 switch (st)
                 {
 
-                    case ScaleType.SM120:
+                    case ScaleType.Sm120:
                         
                         ArrayList lstSM120 = new ArrayList();
                         lstSM120 = DALRAVIA_SM120.Lecture_TicketsLignes(hostName, port, true);
@@ -233,11 +233,11 @@ namespace TWS.DALRAVIA
                         }
                         break;
 
-                    case ScaleType.SM50:
+                    case ScaleType.Sm5100:
                         _retour = DALRAVIA_SM5100.Lecture_TicketsLignes_RetourChaine(hostName, port, "0", st, true);
                         break;
 
-                    case ScaleType.SMPC:
+                    case ScaleType.Sm5500:
                         _retour = DALRAVIA_BalPC.Lecture_TicketsLignes_RetourChaine(hostName, port, "0", st, true);
                         break;
 
@@ -250,7 +250,7 @@ namespace TWS.DALRAVIA
             {
                 return "Exception : " + ex.ToString();
             }
-            return "1";
+            return _retour;
         }
 
 
@@ -269,15 +269,15 @@ namespace TWS.DALRAVIA
                 switch (st)
                 {
 
-                    case ScaleType.SM120:
+                    case ScaleType.Sm120:
                         DALRAVIA_SM120.Efface_TicketsEntete(hostName, port, "", 0, false, true);
                         break;
 
-                    case ScaleType.SM50:
+                    case ScaleType.Sm5100:
                         DALRAVIA_SM5100.Supprime_Ticket_ALL(hostName, port, st);
                         break;
 
-                    case ScaleType.SMPC:
+                    case ScaleType.Sm5500:
                         DALRAVIA_BalPC.Supprime_Ticket_ALL(hostName, port, st);
                         break;
 
@@ -311,7 +311,7 @@ namespace TWS.DALRAVIA
             {
                 switch (st)
                 {
-                    case ScaleType.SM120:
+                    case ScaleType.Sm120:
 
                         if (parcoursComplet)
                         {
@@ -326,7 +326,7 @@ namespace TWS.DALRAVIA
 
                         break;
 
-                    case ScaleType.SM50:
+                    case ScaleType.Sm5100:
 
                         if (parcoursComplet)
                         {
@@ -340,7 +340,7 @@ namespace TWS.DALRAVIA
                         }
                         break;
 
-                    case ScaleType.SMPC:
+                    case ScaleType.Sm5500:
 
 
                         if (parcoursComplet == true)
@@ -385,20 +385,20 @@ namespace TWS.DALRAVIA
             {
                 switch (st)
                 {
-                    case ScaleType.SM120:
+                    case ScaleType.Sm120:
 
                         DALRAVIA_SM120.Efface_TicketsLignes(hostName, port, "", 0, false, true);
                         DALRAVIA_SM120.Efface_TicketsEntete(hostName, port, "", 0, false, true);
 
                         break;
 
-                    case ScaleType.SM50:
+                    case ScaleType.Sm5100:
 
                         DALRAVIA_SM5100.Supprime_Ticket_ALL(hostName, port, st);
 
                         break;
 
-                    case ScaleType.SMPC:
+                    case ScaleType.Sm5500:
                         DALRAVIA_BalPC.Supprime_Ticket_ALL(hostName, port, st);
 
                         break;
@@ -442,19 +442,19 @@ namespace TWS.DALRAVIA
 
 
 
-                    case ScaleType.SM120:
+                    case ScaleType.Sm120:
 
                         DALRAVIA_SM120.Ecrire_Effacer_Touche(hostName, port, csvLigneData, codeEntity, false, false);
 
                         break;
 
-                    case ScaleType.SM50:
+                    case ScaleType.Sm5100:
 
                         DALRAVIA_SM5100.Ecriture_TOUCHE(hostName, port, package, group, number, codeEntity, libTouche, valenumkeytype);
 
                         break;
 
-                    case ScaleType.SMPC:
+                    case ScaleType.Sm5500:
                         DALRAVIA_BalPC.Ecriture_TOUCHE(hostName, port, package, group, number, codeEntity, libTouche, valenumkeytype);
 
                         break;
@@ -490,19 +490,19 @@ namespace TWS.DALRAVIA
 
 
 
-                    case ScaleType.SM120:
+                    case ScaleType.Sm120:
 
                         DALRAVIA_SM120.Ecrire_Effacer_Touche(hostName, port, "", 0, false, true);
 
                         break;
 
-                    case ScaleType.SM50:
+                    case ScaleType.Sm5100:
 
                         DALRAVIA_SM5100.Supprime_Touche_ALL(hostName, port, st);
 
                         break;
 
-                    case ScaleType.SMPC:
+                    case ScaleType.Sm5500:
                         DALRAVIA_BalPC.Supprime_Touche_ALL(hostName, port, st);
 
                         break;

@@ -20,7 +20,7 @@ namespace CALNERIX
             TwsMetadataManager metaDataManager = BuildCustomMetadataManager();
             int maxCustomTextLength = metaDataManager.GetPropertyMetadataFor<CustomTextEntity, string>(cte => cte.Name).MaxSize;
 
-            using (TwsClient client = TwsClientFactory.CreateTwsClient(hostName, port, metaDataManager,ScaleType.SM50))
+            using (TwsClient client = TwsClientFactory.CreateTwsClient(hostName, port, metaDataManager,ScaleType.Sm5100))
             {
                 var entity = new CustomTextEntity
                 {
@@ -45,10 +45,10 @@ namespace CALNERIX
         [TwsFile(56)]
         private sealed class CustomTextEntity : TwsCodedEntity
         {
-            [TwsProperty(3, 2, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.Integer)]
+            [TwsProperty(3, 2, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.BinaryBigEndian)]
             public int Label { get; set; }
 
-            [TwsProperty(4, 206, SizeConstraint.Variable, MinSize = 1)]
+            [TwsProperty(4, 206, SizeConstraint.Max, MinSize = 1)]
             public string Name { get; set; }
         }
     }

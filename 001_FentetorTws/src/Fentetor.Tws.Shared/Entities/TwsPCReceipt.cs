@@ -5,7 +5,7 @@ using Fentetor.Tws.Metadata;
 
 namespace Fentetor.Tws.Entities
 {
-    [TwsFile(TwsFileType.PCReceipt)]
+    [TwsFile(TwsFileTypes.PCReceipt)]
     public sealed class TwsPCReceipt : TwsCodedEntity
     {
         public override bool ShouldWriteCodeOnlyWhenDeleting()

@@ -24,7 +24,7 @@ namespace TWS.DALRAVIA
 
 
                 // cherche le ticket sur son numero dans le fichier des en-têtes de tickets
-                TwsEntityMetadata metadata = Tws120MetadataFactory.CreateMetadata((byte)82, IntegralEncoding.Integer);
+                TwsEntityMetadata metadata = Tws120MetadataFactory.CreateMetadata((byte)82, IntegralEncoding.BinaryBigEndian);
                 Tws120Entity entity = (Tws120Entity)client.ReadEntity(metadata, fileNumberFllShift);
                 var encoding = System.Text.Encoding.GetEncoding(1252);
 
@@ -55,7 +55,7 @@ namespace TWS.DALRAVIA
                 System.Console.WriteLine();
             }
 
-            var metadata = Tws120MetadataFactory.CreateMetadata(maybeFileNumber.Value, IntegralEncoding.LibFileInterface);
+            var metadata = Tws120MetadataFactory.CreateMetadata(maybeFileNumber.Value, IntegralEncoding.BinaryBigEndian);
             var entities = Read(hostName, port, metadata);
 
             if (entities.Count == 0)

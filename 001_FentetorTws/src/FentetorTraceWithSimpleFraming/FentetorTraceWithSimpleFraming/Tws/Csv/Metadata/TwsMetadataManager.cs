@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq.Expressions;
 using System.Threading;
 using Fentetor.Tws.Entities;
 using JetBrains.Annotations;
@@ -74,6 +75,23 @@ namespace Fentetor.Tws.Metadata
             return underlyingType != null && _metadataByEntityType.TryGetValue(underlyingType, out var result)
                 ? result
                 : null;
+        }
+
+        /// <summary>
+        /// Obtient les métadonnées de la propriété sélectionnée d'un type d'entité.
+        /// </summary>
+        /// <typeparam name="TEntity">Type de l'entité.</typeparam>
+        /// <typeparam name="TMember">Type de la propriété sélectionnée.</typeparam>
+        /// <param name="memberSelectorExpression">Expression sélectionnant la propriété.</param>
+        /// <returns>Métadonnées de la propriété.</returns>
+        /// <exception cref="System.ArgumentException">
+        /// Pas de meta-données trouvées pour <typeparamref name="TEntity"/>.
+        /// </exception>
+        [NotNull]
+        public TwsPropertyMetadata GetPropertyMetadataFor<TEntity, TMember>(Expression<Func<TEntity, TMember>> memberSelectorExpression)
+            where TEntity : TwsEntity
+        {
+            return GetForType(typeof(TEntity)).GetMetadataFor(memberSelectorExpression);
         }
 
         static TwsMetadataManager()

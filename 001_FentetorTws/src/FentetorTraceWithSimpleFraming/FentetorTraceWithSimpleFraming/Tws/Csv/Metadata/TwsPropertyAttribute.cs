@@ -120,7 +120,7 @@ namespace Fentetor.Tws.Metadata
         /// ou taille exacte lorsque la contrainte a pour valeur <see cref="SizeConstraint.Fixed"/>.
         /// </param>
         /// <param name="constraint">Contrainte de taille.</param>
-        public TwsPropertyAttribute(int order, int size, SizeConstraint constraint)
+        public TwsPropertyAttribute(int order, int size, SizeConstraint constraint = SizeConstraint.Fixed)
         {
             this.Order = order;
             this.Size = size;
