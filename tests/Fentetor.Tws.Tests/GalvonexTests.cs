@@ -52,11 +52,7 @@ namespace Fentetor.Tws.Tests
             }
         }
 
-        private void Write120(byte file, int code, string csv)
-        {
-            using var c = new TwsBasicClient(Host, _sm120.Port, ScaleType.Sm120);
-            c.WriteEntity(new Tws120Entity { Code = code, CsvData = CommonEncodings.Cp1252Encoding.GetBytes(csv) }, Tws120MetadataFactory.CreateMetadata(file, IntegralEncoding.BinaryBigEndian));
-        }
+        private void Write120(byte file, int code, string csv) => SampleTests.Write120(_sm120.Port, file, code, csv);
 
         private void Seed120()
         {

@@ -34,12 +34,14 @@ namespace Fentetor.Tws.Tests
             return output.ToString();
         }
 
-        private void Write120(byte file, int code, string csv)
+        internal static void Write120(int port, byte file, int code, string csv)
         {
             var metadata = Tws120MetadataFactory.CreateMetadata(file, IntegralEncoding.BinaryBigEndian);
-            using var client = new TwsBasicClient("127.0.0.1", _scale.Port, ScaleType.Sm120);
+            using var client = new TwsBasicClient("127.0.0.1", port, ScaleType.Sm120);
             client.WriteEntity(new Tws120Entity { Code = code, CsvData = CommonEncodings.Cp1252Encoding.GetBytes(csv) }, metadata);
         }
+
+        private void Write120(byte file, int code, string csv) => Write120(_scale.Port, file, code, csv);
 
         private int Count120(byte file)
         {
