@@ -125,7 +125,7 @@ namespace Fentetor.Tws.Tests
         [Fact]
         public void PCReceiptRoundTripsAndIsDeletedWithItsWholeRecord()
         {
-            var receipt = new TwsPCReceipt { Code = 1234567, TotalNet = 4200, TotalClerkName = "Hélène", TotalBarCodeData = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 } };
+            var receipt = new TwsPCReceipt { Code = 1234567, TotalNet = 4200, FloatCustomerNumber = 0x0102, FloatCustomerTableScalePort = 0x0102, TotalClerkName = "Hélène", TotalBarCodeData = new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 } };
             var metadata = TwsMetadataManager.Default.GetForType(typeof(TwsPCReceipt));
             using (var client = new TwsClient("127.0.0.1", _scale.Port, TwsMetadataManager.Default, ScaleType.Sm5500))
             {
@@ -141,6 +141,7 @@ namespace Fentetor.Tws.Tests
                 client.DeleteEntity(receipt);
                 client.DeleteEntity(new TwsReceipt { Code = 5 });
                 Assert.Equal(2 + TwsRecordSerializer.Serialize(receipt, metadata, ScaleType.Sm5500).Length, scripted.Requests[0].Length);
+                Assert.Contains("0201" + "0201", Convert.ToHexString(scripted.Requests[0]));
                 Assert.Equal(new byte[] { 82, 0xF3, 0, 0, 0, 5 }, scripted.Requests[1]);
             }
         }

@@ -146,7 +146,7 @@ namespace Fentetor.Tws.Entities
         [TwsProperty(35, 2, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.BinaryLittleEndian)]
         public int FloatCustomerNumber { get; set; }
 
-        [TwsProperty(36, 2, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.BinaryBigEndian)]
+        [TwsProperty(36, 2, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.BinaryLittleEndian)]
         public int FloatCustomerTableScalePort { get; set; }
 
         [TwsProperty(37, 2, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.BinaryLittleEndian)]
