@@ -59,7 +59,7 @@ namespace TWS.DALRAVIA
                                                             w.PluCode.ToString() + "|" + // le code article
                                                             w.Weight.ToString() + "|" + // son poids
                                                             w.Quantity.ToString() + "|" + // son nombre d'items
-                                                            w.UnitPrice.ToString() + "|" + // son prix final
+                                                            w.PriceAfterUnitPriceOverride.ToString() + "|" + // son prix final
                                                             w.ItemName + "|" + // son nom
                                                             w.UnitPrice.ToString() + "|" + // son prix unitaire
                                                             w.TaxCode.ToString() + "|" +  // code TVA comme appliqué sur la balance
@@ -270,6 +270,7 @@ namespace TWS.DALRAVIA
                 {
 
                     case ScaleType.Sm120:
+                        DALRAVIA_SM120.Efface_TicketsLignes(hostName, port, "", 0, false, true);
                         DALRAVIA_SM120.Efface_TicketsEntete(hostName, port, "", 0, false, true);
                         break;
 

@@ -37,7 +37,7 @@ namespace TWS.DALRAVIA
             {
                 return string.Join(Environment.NewLine, c.ReadFile<TwsWeighing>()
                     .Where(w => idTicket == "0" || w.TotalReceiptCode.ToString() == idTicket)
-                    .Select(w => w.PluCode + "|" + w.Weight + "|" + w.Quantity + "|" + w.UnitPrice + "|" + w.ItemName + "|" + w.UnitPrice + "|" +
+                    .Select(w => w.PluCode + "|" + w.Weight + "|" + w.Quantity + "|" + w.PriceAfterUnitPriceOverride + "|" + w.ItemName + "|" + w.UnitPrice + "|" +
                                  w.TaxCode + "|" + w.Flags + "|" + w.MarkdownType + "|" + w.UnitPriceAfterDiscount + "|" +
                                  w.TotalReceiptCode + "|" + w.ItemReceiptCode + "|" + DALRAVIA_UTILS.LitCodeBarre(w.BarCodeData)));
             }

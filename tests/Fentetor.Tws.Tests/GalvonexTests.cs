@@ -35,7 +35,7 @@ namespace Fentetor.Tws.Tests
                 c.WriteEntity(new TwsReceipt { Code = 8, TotalRealTimeDate = date, TotalNet = 900, TotalClerkName = "Zoé", TotalBarCodeData = Barcode8 });
                 foreach (var (ticket, item) in new[] { (7, 1), (7, 2), (8, 1) })
                 {
-                    c.WriteEntity(new TwsWeighing { TotalReceiptCode = ticket, ItemReceiptCode = item, PluCode = 40 + item, Weight = 500, Quantity = 1, UnitPrice = 1000, UnitPriceAfterDiscount = 900, TaxCode = 2, ItemName = "Pâté", BarCodeData = new byte[] { 0x02, 0x00, 0x04, 0x10, 0x00, 0x50, 0x07 } });
+                    c.WriteEntity(new TwsWeighing { TotalReceiptCode = ticket, ItemReceiptCode = item, PluCode = 40 + item, Weight = 500, Quantity = 1, UnitPrice = 1000, PriceAfterUnitPriceOverride = 950, UnitPriceAfterDiscount = 900, TaxCode = 2, ItemName = "Pâté", BarCodeData = new byte[] { 0x02, 0x00, 0x04, 0x10, 0x00, 0x50, 0x07 } });
                 }
 
                 c.WriteEntity(new TwsPresetKey { Code = 99, Name = "Autre" });
@@ -84,7 +84,7 @@ namespace Fentetor.Tws.Tests
             Seed120();
             var lines5100 = GALVONEX_TWS_TICKET.Tickets_getAll_Lignes(Host, PortOf(ScaleType.Sm5100), "0", ScaleType.Sm5100).Split(NL);
             Assert.Equal(3, lines5100.Length);
-            Assert.Equal("42|500|1|1000|Pâté|1000|2|0|NoMarkdown|900|7|2|0200041000500", lines5100[1]);
+            Assert.Equal("42|500|1|950|Pâté|1000|2|0|NoMarkdown|900|7|2|0200041000500", lines5100[1]);
 
             var linesPC = GALVONEX_TWS_TICKET.Tickets_getAll_Lignes(Host, PortOf(ScaleType.Sm5500), "0", ScaleType.Sm5500).Split(NL);
             Assert.Equal(new[] { "5|250|0|300|Brie|1200|0||NoMarkdown|0|12|12001|0000000000000", "5|250|0|300|Brie|1200|0|Correction|NoMarkdown|0|12|12002|0000000000000", "5|250|0|300|Brie|1200|0||NoMarkdown|0|13|13001|0000000000000" }, linesPC);
@@ -121,6 +121,10 @@ namespace Fentetor.Tws.Tests
             Assert.Empty(Codes<TwsReceipt>(ScaleType.Sm5100));
             Assert.Empty(Codes<TwsWeighing>(ScaleType.Sm5100));
             Assert.Equal(new[] { 99 }, Codes<TwsPresetKey>(ScaleType.Sm5100));
+
+            Seed120();
+            Assert.Equal("1", GALVONEX_TWS_TICKET.Tickets_purge_bal(Host, PortOf(ScaleType.Sm120), ScaleType.Sm120));
+            Assert.Equal("", GALVONEX_TWS_TICKET.Tickets_getAll_Lignes(Host, PortOf(ScaleType.Sm120), "0", ScaleType.Sm120));
 
             Seed120();
             Assert.Equal("1", GALVONEX_TWS_TICKET.Ticket_supprime_ALL(Host, PortOf(ScaleType.Sm120), ScaleType.Sm120));
