@@ -7,7 +7,7 @@ using CALNERIX.Infrastructure;
 namespace CALNERIX
 {
     /// <summary>
-    /// Lanceur d'exemples : dotnet run --project 002_Exemple -- hôte port
+    /// Lanceur d'exemples : dotnet run --project src/Exemple -- hôte port
     /// </summary>
     public static class Program
     {
