@@ -2,7 +2,7 @@ using Fentetor.Tws.Metadata;
 
 namespace Fentetor.Tws.Entities
 {
-    [TwsFile((byte)81)]
+    [TwsFile(81)]
     public sealed class TwsWeighing : TwsEntity
     {
         [TwsProperty(1, 2, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.Bcd, IsPrimaryKey = true)]

@@ -93,8 +93,7 @@ namespace Fentetor.Tws.Metadata
 
             var member = ReflectionHelper.GetMember(memberSelectorExpression);
             var memberName = member.Name;
-            var primaryKeySearcher = OrderedProperties.First(m => m.Name == memberName);
-            return primaryKeySearcher;
+            return OrderedProperties.First(m => m.Name == memberName);
         }
 
         /// <summary>
@@ -164,7 +163,7 @@ namespace Fentetor.Tws.Metadata
             var orderedPropertyList = new List<TwsPropertyMetadata>(128);
             var primaryKeyProperties = new List<TwsPropertyMetadata>(2);
             TwsPropertyMetadata recordSizeProperty = null;
-            int maxCsvEntityTypedSize = 0;
+            int maxRecordSize = 0;
             foreach (var p in orderedProperties)
             {
                 orderedPropertyList.Add(p);
@@ -178,7 +177,7 @@ namespace Fentetor.Tws.Metadata
                     recordSizeProperty = p;
                 }
 
-                maxCsvEntityTypedSize += p.MaxSize;
+                maxRecordSize += p.MaxSize;
             }
 
             orderedPropertyList.VerifyOrders();
@@ -197,7 +196,7 @@ namespace Fentetor.Tws.Metadata
                 throw new InvalidOperationException($@"La clé primaire sur {entityType} a une taille de {primaryKeySize} octet(s) au lieu de 4.");
             }
 
-            MaxRecordSize = maxCsvEntityTypedSize;
+            MaxRecordSize = maxRecordSize;
             RecordSizeProperty = recordSizeProperty;
             PrimaryKeyProperties = primaryKeyProperties.AsReadOnly();
         }

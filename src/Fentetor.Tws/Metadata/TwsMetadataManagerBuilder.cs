@@ -92,12 +92,11 @@ namespace Fentetor.Tws.Metadata
                                      where x.Value != null
                                      orderby x.Value.Order
                                      select new TwsPropertyMetadata(x.Key, entityTypeAccessor, x.Value));
-            var csvEntityMetadata = new TwsEntityMetadata(
+            return new TwsEntityMetadata(
                 entityType,
                 fileAttribute.FileNumber,
                 index + 1,
                 orderedProperties);
-            return csvEntityMetadata;
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace Fentetor.Tws.Metadata
             {
                 if (value < 0 || value > Size * 2)
                 {
-                    throw new ArgumentOutOfRangeException(nameof(value), $"La valeur doit être comprise entre {0} et {Size * 2}.");
+                    throw new ArgumentOutOfRangeException(nameof(value), $"La valeur doit être comprise entre 0 et {Size * 2}.");
                 }
 
                 this._bcdMaxLength = value;

@@ -221,7 +221,7 @@ namespace Fentetor.Tws.Metadata
             void VerifyFixedSizeIs(int expected) => Assert(this.FixedSize == expected,
                 $@"La taille devrait être une taille fixe de {expected} pour la propriété {this.PropertyInfo}.");
             void VerifyFixedSizeIsBetween1And(int expected) => Assert(this.FixedSize >= 1 && this.FixedSize <= expected,
-                $@"La taille devrait être une taille fixe comprise entre {1} et {expected} pour la propriété {this.PropertyInfo}.");
+                $@"La taille devrait être une taille fixe comprise entre 1 et {expected} pour la propriété {this.PropertyInfo}.");
             void VerifyIntegralEncodingIsBcd() => Assert(this._integralEncoding == IntegralEncoding.Bcd,
                 $@"L'encodage intégral devrait être {IntegralEncoding.Bcd} pour la propriété {this.PropertyInfo}.");
             var t = this.NonNullablePropertyType;
@@ -279,7 +279,7 @@ namespace Fentetor.Tws.Metadata
         /// <param name="scaleType">Type d'échelle.</param>
         /// <returns><c>vrai</c> pour les propriétés sans restriction d'échelle.</returns>
         /// <remarks>
-        /// À ce stade du développement, toutes les propriétés sont utilisées quel que soit le type de tableau tournant.
+        /// À ce stade du développement, toutes les propriétés sont utilisées quel que soit le type d'échelle.
         /// </remarks>
         public bool IsForScaleType(ScaleType scaleType)
         {
@@ -344,7 +344,7 @@ namespace Fentetor.Tws.Metadata
                     this.MaxSize = attribute.Size;
                     this.MinSize = attribute.MinSize;
                     Assert(this.MinSize >= 1,
-                        $@"La taille minimale devrait être au moins {1} pour la propriété {propertyInfo}.");
+                        $@"La taille minimale devrait être au moins 1 pour la propriété {propertyInfo}.");
                     Assert(this.MinSize <= this.MaxSize,
                         $@"La taille minimale devrait être au plus {this.MaxSize} pour la propriété {propertyInfo}.");
                     break;
