@@ -28,8 +28,7 @@ namespace TWS.DALRAVIA
                                                                                             TwsMetadataManager.Default,
                                                                                             ScaleType.Sm5100))
                 {
-                    var receiptsStream = c.ReadFile<TwsReceipt>();
-                    var receipts = receiptsStream.ToList();
+                    var receipts = c.ReadFile<TwsReceipt>().ToList();
                     var weighings = c.ReadFile<TwsWeighing>().ToList();
                     foreach (TwsReceipt r in receipts)
                     {
@@ -79,8 +78,7 @@ namespace TWS.DALRAVIA
             {
                 using (TwsClient c = CALNERIX.TwsClientFactory.CreateTwsClient(hostName, port, TwsMetadataManager.Default, ScaleType.Sm5500))
                 {
-                    var receiptsStream = c.ReadFile<TwsPCReceipt>();
-                    var receipts = receiptsStream.ToList();
+                    var receipts = c.ReadFile<TwsPCReceipt>().ToList();
                     var weighings = c.ReadFile<TwsPCWeighing>().ToList();
                     foreach (TwsPCReceipt r in receipts)
                     {
@@ -111,17 +109,17 @@ namespace TWS.DALRAVIA
                                     {
                                         ts.chaineRetour += Environment.NewLine;
                                         int val = (int)w.Flags;
-                                        string tmp = System.Convert.ToString((int)val, 2);
+                                        string flagsBinaires = System.Convert.ToString(val, 2);
                                         string retour = "";
-                                        if(tmp.Length >= 3)
+                                        if(flagsBinaires.Length >= 3)
                                         {
-                                            if (tmp.Substring(tmp.Length - 3, 1).Equals("1"))
+                                            if (flagsBinaires.Substring(flagsBinaires.Length - 3, 1).Equals("1"))
                                             {
                                                 retour = "Correction";
                                             }
                                         }      
 
-                                        string truc = w.GetCode().ToString();
+                                        string codeLigne = w.GetCode().ToString();
                                         string bcwDataHex = BitConverter.ToString(w.BarCodeData).Substring(0, 19);
                                         bcwDataHex = bcwDataHex.Replace("-", "");
                                         //on écrit le détail ticket
@@ -137,7 +135,7 @@ namespace TWS.DALRAVIA
                                                                 w.MarkdownType.ToString() + "|" +   // ajoute pour emporter
                                                                 w.UnitPriceAfterDiscount.ToString() + "|" +
                                                                 ts.idTicket.ToString() + "|" +
-                                                                truc + "|" + bcwDataHex;
+                                                                codeLigne + "|" + bcwDataHex;
                                     }
                                 }
                             }
@@ -169,8 +167,7 @@ namespace TWS.DALRAVIA
 
                     case ScaleType.Sm120:
                         
-                        ArrayList lstSM120 = new ArrayList();
-                        lstSM120 = DALRAVIA_SM120.Lecture_TicketsEntete(hostName, port, true);
+                        ArrayList lstSM120 = DALRAVIA_SM120.Lecture_TicketsEntete(hostName, port, true);
                         bool alim = false;
                         foreach (string _ot in lstSM120)
                         {
@@ -222,8 +219,7 @@ namespace TWS.DALRAVIA
 
                     case ScaleType.Sm120:
                         
-                        ArrayList lstSM120 = new ArrayList();
-                        lstSM120 = DALRAVIA_SM120.Lecture_TicketsLignes(hostName, port, true);
+                        ArrayList lstSM120 = DALRAVIA_SM120.Lecture_TicketsLignes(hostName, port, true);
                         foreach (string _ot in lstSM120)
                         {
                             if (alim)

@@ -20,13 +20,12 @@ namespace TWS.DALRAVIA
                 int recordNum = int.Parse(System.Console.ReadLine());
 
                 // Le numéro de fichier (byte) ou le nombre de sous-fichiers/recettes (short) doit être shifté de 6 bits vers la gauche.
-                int fileNumberFllShift = (recordNum << 6);
+                int shiftedRecordNum = (recordNum << 6);
 
 
                 // cherche le ticket sur son numero dans le fichier des en-têtes de tickets
-                TwsEntityMetadata metadata = Tws120MetadataFactory.CreateMetadata((byte)82, IntegralEncoding.BinaryBigEndian);
-                Tws120Entity entity = (Tws120Entity)client.ReadEntity(metadata, fileNumberFllShift);
-                var encoding = System.Text.Encoding.GetEncoding(1252);
+                TwsEntityMetadata metadata = Tws120MetadataFactory.CreateMetadata(82, IntegralEncoding.BinaryBigEndian);
+                Tws120Entity entity = (Tws120Entity)client.ReadEntity(metadata, shiftedRecordNum);
 
                 if (entity == null)
                 {
@@ -34,7 +33,7 @@ namespace TWS.DALRAVIA
                 }
                 else
                 {
-                    string result = (entity.CsvData != null) ? encoding.GetString(entity.CsvData) : null;
+                    string result = (entity.CsvData != null) ? CommonEncodings.Cp1252Encoding.GetString(entity.CsvData) : null;
                     System.Console.WriteLine("Ticket trouvé : " + result);
                 }
             }
@@ -76,10 +75,10 @@ namespace TWS.DALRAVIA
             switch (System.Console.ReadKey().Key)
             {
                 case ConsoleKey.H:
-                    return (byte)82;
+                    return 82;
 
                 case ConsoleKey.D:
-                    return (byte)81;
+                    return 81;
 
                 default:
                     return null;
@@ -93,11 +92,9 @@ namespace TWS.DALRAVIA
             {
                 var entities = client.ReadFile(metadata).Cast<Tws120Entity>().ToList();
                 System.Console.WriteLine("{0} enregistrement(s) lu(s)", entities.Count);
-                var encoding = System.Text.Encoding.GetEncoding(1252);
 
                 foreach (var entity in entities)
                 {
-                    string result = (entity.CsvData != null) ? encoding.GetString(entity.CsvData) : null;
                     System.Console.WriteLine(" - Enregistrement : {0}", entity.Code);
                 }
 
