@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using CALNERIX.Infrastructure;
 
 namespace CALNERIX
@@ -17,7 +16,6 @@ namespace CALNERIX
         /// <param name="args">Hôte et port de la balance.</param>
         public static void Main(string[] args)
         {
-            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
             if (args.Length < 2)
             {
                 Console.WriteLine("Usage : Exemple <hôte> <port>");
