@@ -120,7 +120,7 @@ namespace Fentetor.Tws.Entities
         public int SubTotalItemDiscount { get; set; }
 
         [TwsProperty(27, 4, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.BinaryLittleEndian)]
-        public int SubTotaItemDiscountlRemainer { get; set; }
+        public int SubTotalItemDiscountRemainder { get; set; }
 
         [TwsProperty(28, 4, SizeConstraint.Fixed, IntegralEncoding = IntegralEncoding.BinaryLittleEndian)]
         public int TotalRebate { get; set; }

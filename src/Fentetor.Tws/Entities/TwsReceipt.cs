@@ -55,7 +55,7 @@ namespace Fentetor.Tws.Entities
         [TwsProperty(26, 4, SizeConstraint.Fixed)]
         public int SubTotalItemDiscount { get; set; }
         [TwsProperty(27, 4, SizeConstraint.Fixed)]
-        public int SubTotaItemDiscountlRemainer { get; set; }
+        public int SubTotalItemDiscountRemainder { get; set; }
         [TwsProperty(28, 4, SizeConstraint.Fixed)]
         public int TotalRebate { get; set; }
         [TwsProperty(29, 4, SizeConstraint.Fixed)]
