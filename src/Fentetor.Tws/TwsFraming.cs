@@ -32,10 +32,12 @@ namespace Fentetor.Tws
         public static byte[] ReadMessage(Stream stream)
         {
             var header = new byte[4];
-            if (stream.ReadAtLeast(header, 4, throwOnEndOfStream: false) < 4)
+            if (stream.Read(header, 0, 1) == 0)
             {
                 return null;
             }
+
+            stream.ReadExactly(header, 1, 3);
 
             var body = new byte[(header[0] << 24) | (header[1] << 16) | (header[2] << 8) | header[3]];
             stream.ReadExactly(body);

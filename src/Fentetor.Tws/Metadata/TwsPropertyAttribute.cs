@@ -125,7 +125,6 @@ namespace Fentetor.Tws.Metadata
             this.Order = order;
             this.Size = size;
             this.Constraint = constraint;
-            this._bcdMaxLength = size * 2;
         }
     }
 }

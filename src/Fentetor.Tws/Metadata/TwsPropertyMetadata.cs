@@ -378,7 +378,7 @@ namespace Fentetor.Tws.Metadata
             }
             else
             {
-                Assert(this.BcdMaxLength == 0,
+                Assert(attribute.BcdMaxLength == 0,
                     $@"BcdMaxLength devrait être zéro pour la propriété non-BCD {propertyInfo}.");
             }
 
